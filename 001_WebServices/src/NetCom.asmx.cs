@@ -227,3 +227,12 @@ public class EmailCompletedEventArgs : AsyncCompletedEventArgs
         }
     }
 }
+
+[System.CodeDom.Compiler.GeneratedCode("wsdl", "2.0.50727.3038")]
+public delegate void EnviarEmailCompletedEventHandler(object sender, EnviarEmailCompletedEventArgs e);
+
+[System.CodeDom.Compiler.GeneratedCode("wsdl", "2.0.50727.3038")]
+public delegate void AgendarEmailCompletedEventHandler(object sender, AgendarEmailCompletedEventArgs e);
+
+[System.CodeDom.Compiler.GeneratedCode("wsdl", "2.0.50727.3038")]
+public delegate void EmailCompletedEventHandler(object sender, EmailCompletedEventArgs e);
