@@ -1,5 +1,5 @@
 // Stand-in server: replaces the outside web services that the programs call (NetCom e-mail,
-// CotacaoWeb quotes). It self-hosts them with System.ServiceModel on 127.0.0.1 at the port given
+// CotacaoWeb quotes, the ZallaVik store registry and the stores' TerminalConsulta.svc). It self-hosts them with System.ServiceModel on 127.0.0.1 at the port given
 // when it starts, under /servicos/. Its data lives in the folder dados/ beside the exe, and every
 // e-mail it accepts is written to the folder saida/ beside the exe.
 using System;
@@ -26,18 +26,21 @@ namespace Stubs.Servidor
         public static List<ServiceHost> Iniciar(int porta)
         {
             string baseUrl = "http://127.0.0.1:" + porta + "/servicos/";
-            var hosts = new List<ServiceHost>
+            ZallaVikServico.UrlWebService = baseUrl;
+            return new List<ServiceHost>
             {
-                Hospedar(typeof(NetComServico), typeof(INetCom), baseUrl + "NetCom.asmx"),
-                Hospedar(typeof(CotacaoWebServico), typeof(ICotacaoWeb), baseUrl + "CotacaoWeb.asmx"),
+                Hospedar(typeof(NetComServico), baseUrl, typeof(INetCom), "NetCom.asmx"),
+                Hospedar(typeof(CotacaoWebServico), baseUrl, typeof(ICotacaoWeb), "CotacaoWeb.asmx"),
+                Hospedar(typeof(ZallaVikServico), baseUrl, typeof(IZallaVik), "ZallaVik.asmx", typeof(ITerminalConsulta), "TerminalConsulta.svc"),
             };
-            return hosts;
         }
 
-        static ServiceHost Hospedar(Type servico, Type contrato, string url)
+        /// <summary>Hosts the service with one endpoint for each pair of contract and path.</summary>
+        static ServiceHost Hospedar(Type servico, string baseUrl, params object[] contratosCaminhos)
         {
             var host = new ServiceHost(servico);
-            host.AddServiceEndpoint(contrato, new BasicHttpBinding(), url);
+            for (int i = 0; i < contratosCaminhos.Length; i += 2)
+                host.AddServiceEndpoint((Type)contratosCaminhos[i], new BasicHttpBinding(), baseUrl + contratosCaminhos[i + 1]);
             host.Open();
             return host;
         }

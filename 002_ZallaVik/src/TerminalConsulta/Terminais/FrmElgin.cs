@@ -65,6 +65,7 @@ namespace ZallaVik.TerminalConsulta.Terminais
             Config.IdentificadorLoja = 0;
             Config.ConnStringLoja = string.Empty;
             Config.UrlWebService = string.Empty;
+            Config.Versao = "1.0.0.0";
 
             toolStripStatusLabelCodLoja.Text = "Loja:";
             toolStripStatusLabelUsuario.Text = "Usuário:";

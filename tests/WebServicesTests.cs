@@ -1,33 +1,19 @@
 using System;
 using System.Data;
 using System.IO;
-using System.Net;
-using System.Net.Sockets;
 using System.Threading;
 using Valdenor.Web.WebServices;
 using Xunit;
 
 public class WebServicesTests
 {
-    static readonly string servicos = Iniciar();
-
-    static string Iniciar()
-    {
-        var l = new TcpListener(IPAddress.Loopback, 0);
-        l.Start();
-        int porta = ((IPEndPoint)l.LocalEndpoint).Port;
-        l.Stop();
-        Stubs.Servidor.Servidor.Iniciar(porta);
-        return "http://127.0.0.1:" + porta + "/servicos/";
-    }
-
     static string Mensagem(int id)
     {
         return File.ReadAllText(Path.Combine(Stubs.Servidor.Servidor.PastaSaida, id + ".eml"));
     }
 
-    NetCom netcom = new NetCom { Url = servicos + "NetCom.asmx" };
-    CotacaoWeb cotacao = new CotacaoWeb { Url = servicos + "CotacaoWeb.asmx" };
+    NetCom netcom = new NetCom { Url = Estande.Servicos + "NetCom.asmx" };
+    CotacaoWeb cotacao = new CotacaoWeb { Url = Estande.Servicos + "CotacaoWeb.asmx" };
 
     [Fact]
     public void EnviarEmail_grava_a_mensagem_e_recusa_sem_destinatario()

@@ -1,0 +1,174 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Valdenor.Uteis;
+using Xunit;
+using ZallaVik.TerminalConsulta;
+using ZallaVik.TerminalConsulta.Terminais;
+
+public class TerminalConsultaTests
+{
+    static frmLogin Login(string cnpj, string codloja, string usuario, string senha)
+    {
+        var login = new frmLogin();
+        login.Show();
+        login.mtxtCNPJ.Text = cnpj;
+        login.mtxtCodLoja.Text = codloja;
+        login.txtNomeUsuario.Text = usuario;
+        login.txtSenha.Text = senha;
+        login.btnOK.PerformClick();
+        return login;
+    }
+
+    [Fact]
+    public void Login_aceito_devolve_usuario_loja_e_endereco_do_servico()
+    {
+        string servicos = Estande.Servicos;
+        using (var login = Login("11.222.333/0001-81", "1", "maria", "1234"))
+        {
+            Assert.True(login.lblErro.Text == "", login.lblErro.Text);
+            Assert.Equal(DialogResult.OK, login.DialogResult);
+            Assert.Equal("7", login.txtCodUsuario.Text);
+            Assert.Equal("101", login.txtIdentificadorLoja.Text);
+            Assert.Equal(servicos + "TerminalConsulta.svc", login.txtUrlWebService.Text);
+        }
+    }
+
+    [Theory]
+    [InlineData("11222333000182", "1", "maria", "1234", "CNPJ Inválido!")]
+    [InlineData("12345678900", "2", "joao", "abcd", "CPF Inválido!")]
+    [InlineData("11222333000181", "0", "maria", "1234", "Código da Loja Inválido!")]
+    [InlineData("11222333000181", "1", "", "1234", "Nome do Usuário vazio!")]
+    [InlineData("11222333000181", "9", "maria", "1234", "Identificador Loja inválido.")]
+    [InlineData("11222333000181", "1", "maria", "errada", "Usuário inválido.")]
+    public void Login_recusado_mostra_o_erro_e_fica_aberto(string cnpj, string codloja, string usuario, string senha, string erro)
+    {
+        Assert.NotNull(Estande.Servicos);
+        using (var login = Login(cnpj, codloja, usuario, senha))
+        {
+            Assert.Equal(erro, login.lblErro.Text);
+            Assert.Equal(DialogResult.None, login.DialogResult);
+            Assert.True(login.Visible);
+        }
+    }
+
+    /// <summary>Shows frmElgin and logs in through its dialog as a user would.</summary>
+    static frmElgin AbrirElgin(string cnpj, string codloja, string usuario, string senha)
+    {
+        Assert.NotNull(Estande.Servicos);
+        var usuarioNoDialogo = new Timer { Interval = 100 };
+        usuarioNoDialogo.Tick += (s, e) =>
+        {
+            var login = Application.OpenForms.OfType<frmLogin>().FirstOrDefault();
+            if (login == null) return;
+            usuarioNoDialogo.Stop();
+            login.mtxtCNPJ.Text = cnpj;
+            login.mtxtCodLoja.Text = codloja;
+            login.txtNomeUsuario.Text = usuario;
+            login.txtSenha.Text = senha;
+            login.btnOK.PerformClick();
+        };
+        usuarioNoDialogo.Start();
+        var frm = new frmElgin();
+        frm.Show();
+        return frm;
+    }
+
+    [Fact]
+    public void Depois_do_login_o_formulario_carrega_a_loja_e_grava_a_rede()
+    {
+        using (var frm = AbrirElgin("12345678909", "2", "joao", "abcd"))
+        {
+            var barra = Estande.Campo<StatusStrip>(frm, "statusStripPrincipal");
+            Assert.Equal("Loja: 2 - Empório da Praça", barra.Items[0].Text);
+            Assert.Equal("Usuário: Joao", barra.Items[1].Text);
+            Assert.StartsWith("Data/Hora Login:  " + DateTime.Now.ToString("dd/MM/yyyy"), barra.Items[2].Text);
+            Assert.Equal("Data Source=loja102.xml", Config.ConnStringLoja);
+            Assert.Equal("LEITE INTEGRAL 1L", Config.dtProdutos.Select("BARRA='7896000200106'")[0]["DESCRICAO_PDV"]);
+            Assert.Equal("smart", Estande.Configuracao("REDELOJA"));
+            Assert.Equal("12345678909", Estande.Configuracao("CNPJ_CPF"));
+            Assert.Equal("2", Estande.Configuracao("CODLOJA"));
+        }
+    }
+
+    [Fact]
+    public void Download_traz_o_preco_mudado_e_Salvar_muda_o_tempo_do_download()
+    {
+        string banco = Path.Combine(Stubs.Servidor.Servidor.PastaDados, "loja101.xml");
+        string original = File.ReadAllText(banco);
+        try
+        {
+            using (var frm = AbrirElgin("11222333000181", "1", "maria", "1234"))
+            {
+                Assert.Equal(24.90m, Config.dtProdutos.Select("BARRA='7891000100103'")[0]["PRECO_VENDA"]);
+                File.WriteAllText(banco, original.Replace("<PRECO_VENDA>24.90</PRECO_VENDA>", "<PRECO_VENDA>26.40</PRECO_VENDA>"));
+                Estande.Campo<Button>(frm, "btnDownload").PerformClick();
+                Assert.Equal(26.40m, Config.dtProdutos.Select("BARRA='7891000100103'")[0]["PRECO_VENDA"]);
+
+                Estande.Campo<TabControl>(frm, "tabControl").SelectedTab = Estande.Campo<TabPage>(frm, "CONFIGURAÇÕES");
+                Estande.Campo<TextBox>(frm, "txtMinuto").Text = "7";
+                Estande.Campo<Button>(frm, "btnSalvar").PerformClick();
+                Assert.Equal("7", Estande.Configuracao("TEMPODOWNLOAD"));
+                Assert.Equal(7 * 60 * 1000, Estande.Campo<Timer>(frm, "timerBuscaProd").Interval);
+            }
+        }
+        finally
+        {
+            File.WriteAllText(banco, original);
+            Config.AddIntoConfigSetting("TEMPODOWNLOAD", "5");
+        }
+    }
+
+    [Fact]
+    public void CNPJ_e_CPF_conferem_os_digitos_verificadores()
+    {
+        Assert.True(Validar.Documentos.CNPJ("11222333000181"));
+        Assert.False(Validar.Documentos.CNPJ("11222333000191"));
+        Assert.False(Validar.Documentos.CNPJ("11222333000180"));
+        Assert.False(Validar.Documentos.CNPJ("11111111111111"));
+        Assert.True(Validar.Documentos.CPF("12345678909"));
+        Assert.False(Validar.Documentos.CPF("12345678919"));
+        Assert.False(Validar.Documentos.CPF("12345678908"));
+        Assert.False(Validar.Documentos.CPF("00000000000"));
+    }
+
+    [Fact]
+    public void Dinheiro_escreve_o_valor_com_as_casas_pedidas()
+    {
+        Assert.Equal("R$ 12,50", Formatar.Dinheiro("12,5", 2, true));
+        Assert.Equal("1.234,57", Formatar.Dinheiro("1234,567", 2, false));
+    }
+
+    [Fact]
+    public void Zip_devolve_o_texto_compactado()
+    {
+        string xml = "<PRODUTOS><DESCRICAO_PDV>AÇÚCAR</DESCRICAO_PDV></PRODUTOS>";
+        string compactado = Zip.CompactarString(xml);
+        Assert.NotEqual(xml, compactado);
+        Assert.Equal(xml, Zip.DescompactarString(compactado));
+    }
+
+    [Fact]
+    public void Config_grava_configuracoes_e_o_arquivo_de_proxy()
+    {
+        Config.AddIntoConfigSetting("TESTE_CONFIG", "um");
+        Assert.Equal("um", Estande.Configuracao("TESTE_CONFIG"));
+        Config.AddIntoConfigSetting("TESTE_CONFIG", "dois");
+        Assert.Equal("dois", Estande.Configuracao("TESTE_CONFIG"));
+
+        string err;
+        Config.Proxy = new ProxyConfig { Enabled = true, Address = "proxy.example", Port = "3128", User = "ana", Password = "segredo" };
+        Config.SalvarArquivoProxy(out err);
+        Assert.Equal("", err);
+        Config.Proxy = new ProxyConfig();
+        Config.LerArquivoProxy(out err);
+        Assert.Equal("", err);
+        Assert.True(Config.Proxy.Enabled);
+        Assert.Equal("proxy.example", Config.Proxy.Address);
+        Assert.Equal("3128", Config.Proxy.Port);
+        Assert.Equal("ana", Config.Proxy.User);
+        Assert.Equal("segredo", Config.Proxy.Password);
+        Config.Proxy = new ProxyConfig();
+    }
+}
