@@ -1,6 +1,6 @@
+using System;
 using System.Configuration;
-using System.Net;
-using System.Net.Sockets;
+using System.Diagnostics;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -8,21 +8,28 @@ using Xunit;
 // The forms share static state (Config, the terminal server), so the tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
-/// <summary>The stand-in server, started once for all the tests on a free port of 127.0.0.1.</summary>
+/// <summary>The stand-in server, started once for all the tests.</summary>
 static class Estande
 {
     public static readonly string Servicos = Iniciar();
 
+    /// <summary>
+    /// Starts Servidor.exe (copied beside the tests, so its dados/ and saida/ are here) at the
+    /// port where the program's config (URLWSZALLAVIK) looks for it, in a process of its own as
+    /// when it is run by hand.
+    /// </summary>
     static string Iniciar()
     {
-        var l = new TcpListener(IPAddress.Loopback, 0);
-        l.Start();
-        int porta = ((IPEndPoint)l.LocalEndpoint).Port;
-        l.Stop();
-        Stubs.Servidor.Servidor.Iniciar(porta);
-        string servicos = "http://127.0.0.1:" + porta + "/servicos/";
-        ZallaVik.TerminalConsulta.Config.AddIntoConfigSetting("URLWSZALLAVIK", servicos + "ZallaVik.asmx");
-        return servicos;
+        WindowsFormsSynchronizationContext.AutoInstall = false; // as Program.Main does
+        int porta = new Uri(ConfigurationManager.AppSettings["URLWSZALLAVIK"]).Port;
+        var servidor = Process.Start(new ProcessStartInfo("mono", "\"" + AppDomain.CurrentDomain.BaseDirectory + "Servidor.exe\" " + porta)
+        {
+            UseShellExecute = false,
+            RedirectStandardOutput = true,
+        });
+        AppDomain.CurrentDomain.ProcessExit += (s, e) => servidor.Kill();
+        servidor.StandardOutput.ReadLine();
+        return "http://127.0.0.1:" + porta + "/servicos/";
     }
 
     /// <summary>

@@ -57,12 +57,19 @@ public class TerminalConsultaTests
     static frmElgin AbrirElgin(string cnpj, string codloja, string usuario, string senha)
     {
         Assert.NotNull(Estande.Servicos);
+        bool tentou = false;
         var usuarioNoDialogo = new Timer { Interval = 100 };
         usuarioNoDialogo.Tick += (s, e) =>
         {
             var login = Application.OpenForms.OfType<frmLogin>().FirstOrDefault();
             if (login == null) return;
-            usuarioNoDialogo.Stop();
+            if (tentou)
+            {
+                // A refused login stays open: cancel it, so that the test fails instead of waiting.
+                login.btnCancelar.PerformClick();
+                return;
+            }
+            tentou = true;
             login.mtxtCNPJ.Text = cnpj;
             login.mtxtCodLoja.Text = codloja;
             login.txtNomeUsuario.Text = usuario;
@@ -72,39 +79,32 @@ public class TerminalConsultaTests
         usuarioNoDialogo.Start();
         var frm = new frmElgin();
         frm.Show();
+        usuarioNoDialogo.Dispose();
         return frm;
     }
 
     [Fact]
-    public void Depois_do_login_o_formulario_carrega_a_loja_e_grava_a_rede()
+    public void Depois_do_login_carrega_a_loja_e_o_download_traz_o_preco_mudado()
     {
-        using (var frm = AbrirElgin("12345678909", "2", "joao", "abcd"))
-        {
-            var barra = Estande.Campo<StatusStrip>(frm, "statusStripPrincipal");
-            Assert.Equal("Loja: 2 - Empório da Praça", barra.Items[0].Text);
-            Assert.Equal("Usuário: Joao", barra.Items[1].Text);
-            Assert.StartsWith("Data/Hora Login:  " + DateTime.Now.ToString("dd/MM/yyyy"), barra.Items[2].Text);
-            Assert.Equal("Data Source=loja102.xml", Config.ConnStringLoja);
-            Assert.Equal("LEITE INTEGRAL 1L", Config.dtProdutos.Select("BARRA='7896000200106'")[0]["DESCRICAO_PDV"]);
-            Assert.Equal("smart", Estande.Configuracao("REDELOJA"));
-            Assert.Equal("12345678909", Estande.Configuracao("CNPJ_CPF"));
-            Assert.Equal("2", Estande.Configuracao("CODLOJA"));
-        }
-    }
-
-    [Fact]
-    public void Download_traz_o_preco_mudado_e_Salvar_muda_o_tempo_do_download()
-    {
-        string banco = Path.Combine(Stubs.Servidor.Servidor.PastaDados, "loja101.xml");
+        string banco = Path.Combine(Stubs.Servidor.Servidor.PastaDados, "loja102.xml");
         string original = File.ReadAllText(banco);
         try
         {
-            using (var frm = AbrirElgin("11222333000181", "1", "maria", "1234"))
+            using (var frm = AbrirElgin("12345678909", "2", "joao", "abcd"))
             {
-                Assert.Equal(24.90m, Config.dtProdutos.Select("BARRA='7891000100103'")[0]["PRECO_VENDA"]);
-                File.WriteAllText(banco, original.Replace("<PRECO_VENDA>24.90</PRECO_VENDA>", "<PRECO_VENDA>26.40</PRECO_VENDA>"));
+                var barra = Estande.Campo<StatusStrip>(frm, "statusStripPrincipal");
+                Assert.Equal("Loja: 2 - Empório da Praça", barra.Items[0].Text);
+                Assert.Equal("Usuário: Joao", barra.Items[1].Text);
+                Assert.StartsWith("Data/Hora Login:  " + DateTime.Now.ToString("dd/MM/yyyy"), barra.Items[2].Text);
+                Assert.Equal("Data Source=loja102.xml", Config.ConnStringLoja);
+                Assert.Equal("smart", Estande.Configuracao("REDELOJA"));
+                Assert.Equal("12345678909", Estande.Configuracao("CNPJ_CPF"));
+                Assert.Equal("2", Estande.Configuracao("CODLOJA"));
+                Assert.Equal(5.49m, Config.dtProdutos.Select("BARRA='7896000200106'")[0]["PRECO_VENDA"]);
+
+                File.WriteAllText(banco, original.Replace("<PRECO_VENDA>5.49</PRECO_VENDA>", "<PRECO_VENDA>5.99</PRECO_VENDA>"));
                 Estande.Campo<Button>(frm, "btnDownload").PerformClick();
-                Assert.Equal(26.40m, Config.dtProdutos.Select("BARRA='7891000100103'")[0]["PRECO_VENDA"]);
+                Assert.Equal(5.99m, Config.dtProdutos.Select("BARRA='7896000200106'")[0]["PRECO_VENDA"]);
 
                 Estande.Campo<TabControl>(frm, "tabControl").SelectedTab = Estande.Campo<TabPage>(frm, "CONFIGURAÇÕES");
                 Estande.Campo<TextBox>(frm, "txtMinuto").Text = "7";

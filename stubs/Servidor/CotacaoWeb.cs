@@ -31,7 +31,6 @@ namespace Stubs.Servidor
         bool EnviarEMail(string cnpj_cpf, string cnpj_cpf_fornec, string datacotacao, int numerocotacao, string destinatario, string assunto, string mensagem);
     }
 
-    [ServiceBehavior(UseSynchronizationContext = false)]
     public class CotacaoWebServico : ICotacaoWeb
     {
         static readonly Dictionary<string, DataTable> condicoes = new Dictionary<string, DataTable>();

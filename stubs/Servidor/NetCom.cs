@@ -18,7 +18,6 @@ namespace Stubs.Servidor
         int Email(DateTime data, string nome, string de, string para, string cc, string cco, string assunto, string mensagem, bool confirmarLeitura);
     }
 
-    [ServiceBehavior(UseSynchronizationContext = false)]
     public class NetComServico : INetCom
     {
         public int EnviarEmail(string nome, string de, string para, string cc, string cco, string assunto, string mensagem, bool confirmarLeitura)

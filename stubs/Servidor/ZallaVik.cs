@@ -37,7 +37,6 @@ namespace Stubs.Servidor
         string ObterDadosDBLoja(string chave, string connstring, int codloja);
     }
 
-    [ServiceBehavior(UseSynchronizationContext = false)]
     public class ZallaVikServico : IZallaVik, ITerminalConsulta
     {
         /// <summary>This stand-in's own address, given to the stores as URLWEBSERVICE.</summary>

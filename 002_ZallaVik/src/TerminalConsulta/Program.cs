@@ -11,6 +11,9 @@ namespace ZallaVik.TerminalConsulta
         [STAThread]
         static void Main()
         {
+            // Under Mono, a WCF call made on a thread with a WindowsFormsSynchronizationContext at
+            // times waits out its whole timeout, so the forms' thread gets none.
+            WindowsFormsSynchronizationContext.AutoInstall = false;
             Application.EnableVisualStyles();
             switch (ConfigurationManager.AppSettings["TERMINALCONSULTA"])
             {
