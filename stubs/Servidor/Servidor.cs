@@ -1,6 +1,7 @@
 // Stand-in server: replaces the outside web services that the programs call (NetCom e-mail,
-// CotacaoWeb quotes, the ZallaVik store registry and the stores' TerminalConsulta.svc). It self-hosts them with System.ServiceModel on 127.0.0.1 at the port given
-// when it starts, under /servicos/. Its data lives in the folder dados/ beside the exe, and every
+// CotacaoWeb quotes, the ZallaVik store registry and the stores' TerminalConsulta.svc). It
+// self-hosts them with System.ServiceModel on 127.0.0.1 at the port given when it starts, under
+// /servicos/. Its data lives in the folder dados/ beside the exe, and every
 // e-mail it accepts is written to the folder saida/ beside the exe.
 using System;
 using System.Collections.Generic;
@@ -18,31 +19,22 @@ namespace Stubs.Servidor
         public static void Main(string[] args)
         {
             int porta = args.Length > 0 ? int.Parse(args[0]) : 8090;
-            Iniciar(porta);
-            Console.WriteLine("Servidor em http://127.0.0.1:{0}/servicos/", porta);
+            string baseUrl = "http://127.0.0.1:" + porta + "/servicos/";
+            ZallaVikServico.UrlWebService = baseUrl;
+            Hospedar(typeof(NetComServico), baseUrl, typeof(INetCom), "NetCom.asmx");
+            Hospedar(typeof(CotacaoWebServico), baseUrl, typeof(ICotacaoWeb), "CotacaoWeb.asmx");
+            Hospedar(typeof(ZallaVikServico), baseUrl, typeof(IZallaVik), "ZallaVik.asmx", typeof(ITerminalConsulta), "TerminalConsulta.svc");
+            Console.WriteLine("Servidor em " + baseUrl);
             Thread.Sleep(Timeout.Infinite);
         }
 
-        public static List<ServiceHost> Iniciar(int porta)
-        {
-            string baseUrl = "http://127.0.0.1:" + porta + "/servicos/";
-            ZallaVikServico.UrlWebService = baseUrl;
-            return new List<ServiceHost>
-            {
-                Hospedar(typeof(NetComServico), baseUrl, typeof(INetCom), "NetCom.asmx"),
-                Hospedar(typeof(CotacaoWebServico), baseUrl, typeof(ICotacaoWeb), "CotacaoWeb.asmx"),
-                Hospedar(typeof(ZallaVikServico), baseUrl, typeof(IZallaVik), "ZallaVik.asmx", typeof(ITerminalConsulta), "TerminalConsulta.svc"),
-            };
-        }
-
         /// <summary>Hosts the service with one endpoint for each pair of contract and path.</summary>
-        static ServiceHost Hospedar(Type servico, string baseUrl, params object[] contratosCaminhos)
+        static void Hospedar(Type servico, string baseUrl, params object[] contratosCaminhos)
         {
             var host = new ServiceHost(servico);
             for (int i = 0; i < contratosCaminhos.Length; i += 2)
                 host.AddServiceEndpoint((Type)contratosCaminhos[i], new BasicHttpBinding(), baseUrl + contratosCaminhos[i + 1]);
             host.Open();
-            return host;
         }
     }
 
