@@ -1,9 +1,12 @@
 using System;
 using System.Configuration;
 using System.Diagnostics;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
+using ZallaVik.TerminalConsulta;
+using ZallaVik.TerminalConsulta.Terminais;
 
 // The forms share static state (Config, the terminal server), so the tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -47,5 +50,35 @@ static class Estande
     public static T Campo<T>(object o, string nome)
     {
         return (T)o.GetType().GetField(nome, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+    }
+
+    /// <summary>Shows frmElgin and logs in through its dialog as a user would.</summary>
+    public static frmElgin AbrirElgin(string cnpj, string codloja, string usuario, string senha)
+    {
+        Assert.NotNull(Servicos);
+        bool tentou = false;
+        var usuarioNoDialogo = new Timer { Interval = 100 };
+        usuarioNoDialogo.Tick += (s, e) =>
+        {
+            var login = Application.OpenForms.OfType<frmLogin>().FirstOrDefault();
+            if (login == null) return;
+            if (tentou)
+            {
+                // A refused login stays open: cancel it, so that the test fails instead of waiting.
+                login.btnCancelar.PerformClick();
+                return;
+            }
+            tentou = true;
+            login.mtxtCNPJ.Text = cnpj;
+            login.mtxtCodLoja.Text = codloja;
+            login.txtNomeUsuario.Text = usuario;
+            login.txtSenha.Text = senha;
+            login.btnOK.PerformClick();
+        };
+        usuarioNoDialogo.Start();
+        var frm = new frmElgin();
+        frm.Show();
+        usuarioNoDialogo.Dispose();
+        return frm;
     }
 }

@@ -53,36 +53,6 @@ public class TerminalConsultaTests
         }
     }
 
-    /// <summary>Shows frmElgin and logs in through its dialog as a user would.</summary>
-    static frmElgin AbrirElgin(string cnpj, string codloja, string usuario, string senha)
-    {
-        Assert.NotNull(Estande.Servicos);
-        bool tentou = false;
-        var usuarioNoDialogo = new Timer { Interval = 100 };
-        usuarioNoDialogo.Tick += (s, e) =>
-        {
-            var login = Application.OpenForms.OfType<frmLogin>().FirstOrDefault();
-            if (login == null) return;
-            if (tentou)
-            {
-                // A refused login stays open: cancel it, so that the test fails instead of waiting.
-                login.btnCancelar.PerformClick();
-                return;
-            }
-            tentou = true;
-            login.mtxtCNPJ.Text = cnpj;
-            login.mtxtCodLoja.Text = codloja;
-            login.txtNomeUsuario.Text = usuario;
-            login.txtSenha.Text = senha;
-            login.btnOK.PerformClick();
-        };
-        usuarioNoDialogo.Start();
-        var frm = new frmElgin();
-        frm.Show();
-        usuarioNoDialogo.Dispose();
-        return frm;
-    }
-
     [Fact]
     public void Depois_do_login_carrega_a_loja_e_o_download_traz_o_preco_mudado()
     {
@@ -90,7 +60,7 @@ public class TerminalConsultaTests
         string original = File.ReadAllText(banco);
         try
         {
-            using (var frm = AbrirElgin("12345678909", "2", "joao", "abcd"))
+            using (var frm = Estande.AbrirElgin("12345678909", "2", "joao", "abcd"))
             {
                 var barra = Estande.Campo<StatusStrip>(frm, "statusStripPrincipal");
                 Assert.Equal("Loja: 2 - Empório da Praça", barra.Items[0].Text);

@@ -232,6 +232,9 @@ namespace ZallaVik.TerminalConsulta.Elgin
             try
             {
                 received = current.EndReceive(AR);
+                // A terminal that closes its connection is read as 0 bytes: it leaves like one
+                // whose connection failed.
+                if (received == 0) throw new SocketException((int)SocketError.Shutdown);
             }
             catch (SocketException)
             {
