@@ -1,5 +1,4 @@
 using System;
-using System.Diagnostics;
 using System.IO;
 using System.Net.Sockets;
 using System.Reflection;
@@ -22,21 +21,18 @@ public class ElginTests
         var buffer = new byte[2048];
         rede.ReadTimeout = 10000;
         while (!tela.ToString().EndsWith(fim + "\u0003"))
-            tela.Append(Encoding.ASCII.GetString(buffer, 0, rede.Read(buffer, 0, buffer.Length)));
+        {
+            int n = rede.Read(buffer, 0, buffer.Length);
+            if (n == 0) throw new IOException("The program closed the connection. Screen so far: " + tela);
+            tela.Append(Encoding.ASCII.GetString(buffer, 0, n));
+        }
         return tela.ToString();
-    }
-
-    /// <summary>Pumps the form's messages until the condition holds or the seconds run out.</summary>
-    static void Esperar(Func<bool> condicao, int segundos)
-    {
-        var relogio = Stopwatch.StartNew();
-        while (!condicao() && relogio.Elapsed.TotalSeconds < segundos) Application.DoEvents();
     }
 
     [Fact]
     public void Terminais_consultam_precos_e_aparecem_na_lista()
     {
-        using (var frm = Estande.AbrirElgin("11222333000181", "1", "maria", "1234"))
+        using (var frm = Estande.Abrir(new frmElgin(), "11222333000181", "1", "maria", "1234"))
         {
             var lista = Estande.Campo<ListBox>(frm, "lstDadosRecebidos");
             using (var terminal1 = new TcpClient(Rede.GetIp(), 9101))
@@ -54,10 +50,10 @@ public class ElginTests
                 Assert.DoesNotContain("Oferta", outro);
                 Assert.Contains("\u001B.:ARROZ TIPO 1 5KG\u0003\r\r\r", outro);
 
-                Esperar(() => lista.Items.Count == 2 && lista.Items[0].ToString().StartsWith("IP: "), 12);
+                Estande.Esperar(() => lista.Items.Count == 2 && lista.Items[0].ToString().StartsWith("IP: "), 12);
                 Assert.Equal(new[] { "IP: " + Rede.GetIp(), "IP: " + Rede.GetIp() }, new[] { lista.Items[0], lista.Items[1] });
             }
-            Esperar(() => lista.Items.Contains("Sem Conexões."), 12);
+            Estande.Esperar(() => lista.Items.Contains("Sem Conexões."), 12);
             Assert.Equal(new object[] { "Sem Conexões." }, new[] { lista.Items[0] });
         }
     }
@@ -69,7 +65,7 @@ public class ElginTests
         string original = File.ReadAllText(banco);
         try
         {
-            using (var frm = Estande.AbrirElgin("11222333000181", "1", "maria", "1234"))
+            using (var frm = Estande.Abrir(new frmElgin(), "11222333000181", "1", "maria", "1234"))
             {
                 Estande.Campo<TabControl>(frm, "tabControl").SelectedTab = Estande.Campo<TabPage>(frm, "ATACADO");
                 var atacado = Estande.Campo<CheckBox>(frm, "chkAtacado");

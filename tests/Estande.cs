@@ -3,10 +3,10 @@ using System.Configuration;
 using System.Diagnostics;
 using System.Linq;
 using System.Reflection;
+
 using System.Windows.Forms;
 using Xunit;
 using ZallaVik.TerminalConsulta;
-using ZallaVik.TerminalConsulta.Terminais;
 
 // The forms share static state (Config, the terminal server), so the tests run one at a time.
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
@@ -52,9 +52,10 @@ static class Estande
         return (T)o.GetType().GetField(nome, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
     }
 
-    /// <summary>Shows frmElgin and logs in through its dialog as a user would.</summary>
-    public static frmElgin AbrirElgin(string cnpj, string codloja, string usuario, string senha)
+    /// <summary>Shows a terminal form and logs in through its dialog as a user would.</summary>
+    public static T Abrir<T>(T frm, string cnpj, string codloja, string usuario, string senha) where T : Form
     {
+        ComoNoPrograma();
         Assert.NotNull(Servicos);
         bool tentou = false;
         var usuarioNoDialogo = new Timer { Interval = 100 };
@@ -76,9 +77,24 @@ static class Estande
             login.btnOK.PerformClick();
         };
         usuarioNoDialogo.Start();
-        var frm = new frmElgin();
         frm.Show();
         usuarioNoDialogo.Dispose();
         return frm;
+    }
+
+    /// <summary>
+    /// The synchronization context of the forms' thread as in the program (Program.Main turns off
+    /// WindowsFormsSynchronizationContext), in place of the test runner's.
+    /// </summary>
+    public static void ComoNoPrograma()
+    {
+        System.Threading.SynchronizationContext.SetSynchronizationContext(new System.Threading.SynchronizationContext());
+    }
+
+    /// <summary>Pumps the forms' messages until the condition holds or the seconds run out.</summary>
+    public static void Esperar(Func<bool> condicao, int segundos)
+    {
+        var relogio = Stopwatch.StartNew();
+        while (!condicao() && relogio.Elapsed.TotalSeconds < segundos) Application.DoEvents();
     }
 }

@@ -11,6 +11,7 @@ public class TerminalConsultaTests
 {
     static frmLogin Login(string cnpj, string codloja, string usuario, string senha)
     {
+        Estande.ComoNoPrograma();
         var login = new frmLogin();
         login.Show();
         login.mtxtCNPJ.Text = cnpj;
@@ -60,7 +61,7 @@ public class TerminalConsultaTests
         string original = File.ReadAllText(banco);
         try
         {
-            using (var frm = Estande.AbrirElgin("12345678909", "2", "joao", "abcd"))
+            using (var frm = Estande.Abrir(new frmElgin(), "12345678909", "2", "joao", "abcd"))
             {
                 var barra = Estande.Campo<StatusStrip>(frm, "statusStripPrincipal");
                 Assert.Equal("Loja: 2 - Empório da Praça", barra.Items[0].Text);
