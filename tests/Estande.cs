@@ -78,6 +78,7 @@ static class Estande
         };
         usuarioNoDialogo.Start();
         frm.Show();
+        Esperar(() => tentou && !Application.OpenForms.OfType<frmLogin>().Any(), 15);
         usuarioNoDialogo.Dispose();
         return frm;
     }

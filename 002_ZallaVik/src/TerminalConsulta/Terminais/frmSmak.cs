@@ -281,6 +281,9 @@ namespace ZallaVik.TerminalConsulta.Terminais
 
 				toolStripStatusLabelUsuario.Text += " " + Config.NomeUsuario;
 				toolStripStatusLabelDataHoraLogin.Text += " " + DateTime.Now.ToString("dd/MM/yyyy HH:mm");
+
+				// With the store and its products loaded, terminal events may start to arrive.
+				Start_Server(this.Handle, WM_CONNECT, WM_COMMUNIC);
 			}
 		}
 
@@ -325,6 +328,20 @@ namespace ZallaVik.TerminalConsulta.Terminais
 		private void btnLimpar_Click(object sender, EventArgs e)
 		{
 			lstDadosRecebidos.Items.Clear();
+		}
+
+		private void btnSalvar_Click(object sender, EventArgs e)
+		{
+			Config.AddIntoConfigSetting("LINHA1", txtLinha1.Text);
+			Config.AddIntoConfigSetting("LINHA2", txtLinha2.Text);
+			Config.AddIntoConfigSetting("TEMPODOWNLOAD", txtMinuto.Text);
+		}
+
+		private void button1_Click(object sender, EventArgs e)
+		{
+			txtLinha1.Text = string.Empty;
+			txtLinha2.Text = string.Empty;
+			txtMinuto.Text = string.Empty;
 		}
 
 		/// <summary>
@@ -372,9 +389,9 @@ namespace ZallaVik.TerminalConsulta.Terminais
 				{
 					if (Config.User_Max_client > 1)
 					{
-						// The loop covers client numbers 0 through User_Max_client inclusive. With
-						// 3 terminals it calls Set_Client for 0, 1, 2 and 3.
-						for (int i = 0; i <= Config.User_Max_client; i++)
+						// Terminals are numbered from 1: with 3 terminals it calls Set_Client for 1,
+						// 2 and 3.
+						for (int i = 1; i <= Config.User_Max_client; i++)
 						{
 							Set_Client(i);
 							EnviaMsgDsp();
@@ -625,6 +642,7 @@ namespace ZallaVik.TerminalConsulta.Terminais
 			this.button1.TabIndex = 23;
 			this.button1.Text = "Limpar";
 			this.button1.UseVisualStyleBackColor = true;
+			this.button1.Click += new System.EventHandler(this.button1_Click);
 			// 
 			// btnSalvar
 			// 
@@ -634,6 +652,7 @@ namespace ZallaVik.TerminalConsulta.Terminais
 			this.btnSalvar.TabIndex = 22;
 			this.btnSalvar.Text = "Salvar";
 			this.btnSalvar.UseVisualStyleBackColor = true;
+			this.btnSalvar.Click += new System.EventHandler(this.btnSalvar_Click);
 			// 
 			// txtMinuto
 			// 
@@ -662,6 +681,7 @@ namespace ZallaVik.TerminalConsulta.Terminais
 			this.chkDesativarMensagens.TabIndex = 19;
 			this.chkDesativarMensagens.Text = "Desativar Mensagens";
 			this.chkDesativarMensagens.UseVisualStyleBackColor = true;
+			this.chkDesativarMensagens.CheckedChanged += new System.EventHandler(this.chkDesativarMensagens_CheckedChanged);
 			// 
 			// txtLinha2
 			// 
@@ -670,6 +690,7 @@ namespace ZallaVik.TerminalConsulta.Terminais
 			this.txtLinha2.Name = "txtLinha2";
 			this.txtLinha2.Size = new System.Drawing.Size(147, 20);
 			this.txtLinha2.TabIndex = 18;
+			this.txtLinha2.Leave += new System.EventHandler(this.txtLinha2_Leave);
 			// 
 			// lblLinha2
 			// 
@@ -687,6 +708,7 @@ namespace ZallaVik.TerminalConsulta.Terminais
 			this.txtLinha1.Name = "txtLinha1";
 			this.txtLinha1.Size = new System.Drawing.Size(147, 20);
 			this.txtLinha1.TabIndex = 16;
+			this.txtLinha1.Leave += new System.EventHandler(this.txtLinha1_Leave);
 			// 
 			// lblLinha1
 			// 
