@@ -52,6 +52,16 @@ static class Estande
         return (T)o.GetType().GetField(nome, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
     }
 
+    /// <summary>Fills the login dialog and presses OK, as a user does.</summary>
+    public static void Entrar(frmLogin login, string cnpj, string codloja, string usuario, string senha)
+    {
+        login.mtxtCNPJ.Text = cnpj;
+        login.mtxtCodLoja.Text = codloja;
+        login.txtNomeUsuario.Text = usuario;
+        login.txtSenha.Text = senha;
+        login.btnOK.PerformClick();
+    }
+
     /// <summary>Shows a terminal form and logs in through its dialog as a user would.</summary>
     public static T Abrir<T>(T frm, string cnpj, string codloja, string usuario, string senha) where T : Form
     {
@@ -70,11 +80,7 @@ static class Estande
                 return;
             }
             tentou = true;
-            login.mtxtCNPJ.Text = cnpj;
-            login.mtxtCodLoja.Text = codloja;
-            login.txtNomeUsuario.Text = usuario;
-            login.txtSenha.Text = senha;
-            login.btnOK.PerformClick();
+            Entrar(login, cnpj, codloja, usuario, senha);
         };
         usuarioNoDialogo.Start();
         frm.Show();

@@ -14,11 +14,7 @@ public class TerminalConsultaTests
         Estande.ComoNoPrograma();
         var login = new frmLogin();
         login.Show();
-        login.mtxtCNPJ.Text = cnpj;
-        login.mtxtCodLoja.Text = codloja;
-        login.txtNomeUsuario.Text = usuario;
-        login.txtSenha.Text = senha;
-        login.btnOK.PerformClick();
+        Estande.Entrar(login, cnpj, codloja, usuario, senha);
         return login;
     }
 

@@ -67,6 +67,14 @@ namespace Stubs.Servidor
                 Tabela("USUARIO", "CNPJ", "CODLOJA:Int32", "NOME", "SENHA", "CODIGO:Int32"));
         }
 
+        /// <summary>The table as XML with its schema, as the program's AdvancedData reads it.</summary>
+        static string Xml(DataTable dt)
+        {
+            var sw = new StringWriter();
+            dt.WriteXml(sw, XmlWriteMode.WriteSchema);
+            return sw.ToString();
+        }
+
         static DataRow Loja(string cnpj_cpf, int codloja)
         {
             return Lojas().Tables["LOJA"].Select("CNPJ=" + Tratar.Sql.Varchar(cnpj_cpf) + " AND CODLOJA=" + codloja).FirstOrDefault();
@@ -91,9 +99,7 @@ namespace Stubs.Servidor
             DataTable loja = lojas.Clone();
             loja.Columns.Add("URLWEBSERVICE").DefaultValue = UrlWebService;
             foreach (DataRow r in lojas.Select("IDENTIFICADOR=" + identificadorloja)) loja.ImportRow(r);
-            var sw = new StringWriter();
-            loja.WriteXml(sw, XmlWriteMode.WriteSchema);
-            return sw.ToString();
+            return Xml(loja);
         }
 
         public int LoginModulo(string chave, string cnpj_cpf, int codloja, string nome, string senha)
@@ -111,16 +117,12 @@ namespace Stubs.Servidor
 
         public string ObterProdutos(string chave, string connstring, int codloja)
         {
-            var sw = new StringWriter();
-            Banco(connstring).Tables["PRODUTOS"].WriteXml(sw, XmlWriteMode.WriteSchema);
-            return Zip.CompactarString(sw.ToString());
+            return Zip.CompactarString(Xml(Banco(connstring).Tables["PRODUTOS"]));
         }
 
         public string ObterDadosDBLoja(string chave, string connstring, int codloja)
         {
-            var sw = new StringWriter();
-            Banco(connstring).Tables["DADOSLOJA"].WriteXml(sw, XmlWriteMode.WriteSchema);
-            return Zip.CompactarString(sw.ToString());
+            return Zip.CompactarString(Xml(Banco(connstring).Tables["DADOSLOJA"]));
         }
     }
 }
