@@ -39,13 +39,14 @@ namespace ZallaVik.TerminalConsulta.Terminais
 		private const string VERSAO = "1.0.0.0";
 
 		/// <summary>
-		/// The form stays disabled until timerLogin_Tick has a logged-in store, so nothing can be
-		/// used before Config is filled.
+		/// The form stays disabled from when it is shown until timerLogin_Tick has a logged-in
+		/// store, so nothing can be used before Config is filled.
 		/// </summary>
 		public frmSmak()
 		{
-            this.Enabled = false;
 			InitializeComponent();
+			// Disabled once its window exists: Mono can't enable again a window created disabled.
+			this.Shown += delegate { this.Enabled = false; };
 		}
 
 		/// <summary>
