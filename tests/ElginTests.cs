@@ -94,9 +94,19 @@ public class ElginTests
 
                 Estande.Campo<TabControl>(frm, "tabControl").SelectedTab = Estande.Campo<TabPage>(frm, "CONFIGURAÇÕES");
                 var minutos = Estande.Campo<TextBox>(frm, "txtMinuto");
+                var salvar = Estande.Campo<Button>(frm, "btnSalvar");
+                var download = Estande.Campo<Timer>(frm, "timerBuscaProd");
                 minutos.Text = "30";
+                salvar.PerformClick();
+                Assert.Equal(30 * 60 * 1000, download.Interval);
+                // An empty box means 5 minutes, as a missing TEMPODOWNLOAD does at the start.
+                minutos.Text = "";
+                salvar.PerformClick();
+                Assert.Equal(5 * 60 * 1000, download.Interval);
+                Assert.Equal("", Estande.Configuracao("TEMPODOWNLOAD"));
                 Estande.Campo<Button>(frm, "btnLimpar").PerformClick();
                 Assert.Equal("5", minutos.Text);
+                salvar.PerformClick();
             }
         }
         finally

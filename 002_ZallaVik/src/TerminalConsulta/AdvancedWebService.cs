@@ -135,8 +135,17 @@ namespace ZallaVik.TerminalConsulta
                 UrlWebService += "TerminalConsulta.svc";
                 using (ClassesProxy.TerminalConsultaClient client = CriarClasseProxy())
                 {
-                    login = client.LoginModulo(chaveWsClienteTerminalConsulta, cnpj, codloja, nomeusuario, senha);
-                    client.Close();
+                    try
+                    {
+                        login = client.LoginModulo(chaveWsClienteTerminalConsulta, cnpj, codloja, nomeusuario, senha);
+                        client.Close();
+                    }
+                    catch
+                    {
+                        // Dispose's Close would throw on a faulted channel and hide this error.
+                        client.Abort();
+                        throw;
+                    }
                 }
                 if (login <= 0)
                 {
@@ -202,8 +211,17 @@ namespace ZallaVik.TerminalConsulta
             {
                 using (ClassesProxy.TerminalConsultaClient client = CriarClasseProxy())
                 {
-                    s = client.ObterProdutos(chaveWsClienteTerminalConsulta, connstring, codloja);
-                    client.Close();
+                    try
+                    {
+                        s = client.ObterProdutos(chaveWsClienteTerminalConsulta, connstring, codloja);
+                        client.Close();
+                    }
+                    catch
+                    {
+                        // Dispose's Close would throw on a faulted channel and hide this error.
+                        client.Abort();
+                        throw;
+                    }
                 }
                 if (s.Length > 0)
                 {
@@ -236,8 +254,17 @@ namespace ZallaVik.TerminalConsulta
             {
                 using (ClassesProxy.TerminalConsultaClient client = CriarClasseProxy())
                 {
-                    s = client.ObterDadosDBLoja(chaveWsClienteTerminalConsulta, connstring, codloja);
-                    client.Close();
+                    try
+                    {
+                        s = client.ObterDadosDBLoja(chaveWsClienteTerminalConsulta, connstring, codloja);
+                        client.Close();
+                    }
+                    catch
+                    {
+                        // Dispose's Close would throw on a faulted channel and hide this error.
+                        client.Abort();
+                        throw;
+                    }
                 }
                 if (s.Length > 0)
                 {

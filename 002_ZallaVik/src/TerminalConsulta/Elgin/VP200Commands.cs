@@ -186,15 +186,11 @@ namespace ZallaVik.TerminalConsulta.Elgin
         }
 
         /// <summary>
-        /// The receive buffer below is a single array that every client's receive writes into.
+        /// Each client gets its own receive buffer in AcceptCallback, so scans from two terminals
+        /// at once are not written into one array. The list is locked while it changes or is copied.
         /// </summary>
         private static readonly Socket serverSocket = new Socket(AddressFamily.InterNetwork, SocketType.Stream, ProtocolType.Tcp);
         private static readonly List<Socket> clientSockets = new List<Socket>();
-        private static readonly byte[] buffer = new byte[BUFFER_SIZE];
-        /// <summary>
-        /// Constants are compile-time values, so using BUFFER_SIZE in the buffer initializer above
-        /// is valid even though it is declared later.
-        /// </summary>
         private const int BUFFER_SIZE = 2048;
         private const int PORT = 100;
 
@@ -215,8 +211,9 @@ namespace ZallaVik.TerminalConsulta.Elgin
                 return;
             }
 
-            clientSockets.Add(socket);
-            socket.BeginReceive(buffer, 0, BUFFER_SIZE, SocketFlags.None, new AsyncCallback(ReceiveCallback), socket);
+            lock (clientSockets) clientSockets.Add(socket);
+            byte[] buffer = new byte[BUFFER_SIZE];
+            socket.BeginReceive(buffer, 0, BUFFER_SIZE, SocketFlags.None, ar => ReceiveCallback(ar, buffer), socket);
             serverSocket.BeginAccept(new AsyncCallback(AcceptCallback), null);
         }
 
@@ -224,7 +221,7 @@ namespace ZallaVik.TerminalConsulta.Elgin
         /// Answers one scan per receive. The reply is sent synchronously before the next
         /// BeginReceive, so further scans from this terminal wait until then.
         /// </summary>
-        private static void ReceiveCallback(IAsyncResult AR)
+        private static void ReceiveCallback(IAsyncResult AR, byte[] buffer)
         {
             Socket current = (Socket)AR.AsyncState;
             int received;
@@ -239,7 +236,7 @@ namespace ZallaVik.TerminalConsulta.Elgin
             catch (SocketException)
             {
                 current.Close();
-                clientSockets.Remove(current);
+                lock (clientSockets) clientSockets.Remove(current);
                 return;
             }
 
@@ -253,7 +250,7 @@ namespace ZallaVik.TerminalConsulta.Elgin
 
             current.Send(lstByte.ToArray());
 
-            current.BeginReceive(buffer, 0, BUFFER_SIZE, SocketFlags.None, new AsyncCallback(ReceiveCallback), current);
+            current.BeginReceive(buffer, 0, BUFFER_SIZE, SocketFlags.None, ar => ReceiveCallback(ar, buffer), current);
         }
 
         /// <summary>
@@ -366,17 +363,17 @@ namespace ZallaVik.TerminalConsulta.Elgin
             }
             catch (Exception e)
             {
-                retornoAparelho(e.Message);
+                Config.GravarLog("Erro ao iniciar o servidor dos terminais: " + e.Message, true);
             }
         }
 
         /// <summary>
-        /// This returns the live list itself, so callers see sockets added and removed by the
-        /// callbacks.
+        /// A copy of the list, so the callbacks can add and remove sockets while a caller goes
+        /// through it.
         /// </summary>
         public static List<Socket> TerminaisConectados()
         {
-            return clientSockets;
+            lock (clientSockets) return new List<Socket>(clientSockets);
         }
 
         public static string GetLocalIPAddress()

@@ -190,9 +190,9 @@ namespace ZallaVik.TerminalConsulta.Terminais
             // The terminal list is refreshed every 10 seconds.
             timerBuscaTerminal.Interval = 10000;
 
-            // TEMPODOWNLOAD is in minutes; when it is missing or empty the download runs every
-            // 300000 ms, which is 5 minutes.
-            timerBuscaProd.Interval = !string.IsNullOrEmpty(tempoDownload) ? ConvertMinutesToMilliseconds(tempoDownload.Int()) : 300000;
+            // TEMPODOWNLOAD is in minutes; when it is missing or not a positive number the
+            // download runs every 300000 ms, which is 5 minutes.
+            timerBuscaProd.Interval = tempoDownload.Int() > 0 ? ConvertMinutesToMilliseconds(tempoDownload.Int()) : 300000;
 
             // VP200Commands is initialised before the product timer starts, and before the first
             // terminal tick 10 seconds later.
@@ -204,8 +204,8 @@ namespace ZallaVik.TerminalConsulta.Terminais
         private void btnSalvar_Click(object sender, EventArgs e)
         {
             // The new interval applies at once and is also saved, so the next start reads it from
-            // TEMPODOWNLOAD.
-            timerBuscaProd.Interval = ConvertMinutesToMilliseconds(txtMinuto.Text.Int());
+            // TEMPODOWNLOAD. As at the start, a box that holds no positive number means 5 minutes.
+            timerBuscaProd.Interval = txtMinuto.Text.Int() > 0 ? ConvertMinutesToMilliseconds(txtMinuto.Text.Int()) : 300000;
 
             Config.AddIntoConfigSetting("TEMPODOWNLOAD", txtMinuto.Text);
         }

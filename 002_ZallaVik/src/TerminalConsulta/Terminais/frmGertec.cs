@@ -184,14 +184,15 @@ namespace ZallaVik.TerminalConsulta.Terminais
 
         /// <summary>
         /// The timer is stopped while the download runs so ticks cannot overlap. The interval is
-        /// read again from TEMPODOWNLOAD each time; if the value is missing or not a number, 15
-        /// minutes is used (15 × 60 × 1000 = 900000 ms). The first tick comes 5 s after login.
+        /// read again from TEMPODOWNLOAD each time; if the value is missing or not a positive
+        /// number, 15 minutes is used (15 × 60 × 1000 = 900000 ms). The first tick comes 5 s after
+        /// login.
         /// </summary>
         private void timerDownload_Tick(object sender, EventArgs e)
         {
             this.timerDownload.Enabled = false;
             this.txtMinuto.Text = Tratar.String(ConfigurationManager.AppSettings["TEMPODOWNLOAD"]);
-            this.timerDownload.Interval = Tratar.Int(this.txtMinuto.Text, 15) * 60 * 1000;
+            this.timerDownload.Interval = (Tratar.Int(this.txtMinuto.Text) > 0 ? Tratar.Int(this.txtMinuto.Text) : 15) * 60 * 1000;
             try
             {
                 this.DownLoadProdutos();
@@ -371,8 +372,9 @@ namespace ZallaVik.TerminalConsulta.Terminais
             {
                 this.DownLoadProdutos();
             }
-            catch
+            catch (Exception ex)
             {
+                Config.GravarLog("Erro ao realizar download de produtos: " + ex.Message, true);
             }
             this.btnDownload.Enabled = true;
             this.Cursor = Cursors.Default;

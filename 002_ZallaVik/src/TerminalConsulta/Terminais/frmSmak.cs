@@ -375,13 +375,14 @@ namespace ZallaVik.TerminalConsulta.Terminais
 
 		/// <summary>
 		/// Besides sending messages, each tick resets the interval from TEMPODOWNLOAD in minutes:
-		/// 15 gives 15 * 60 * 1000 = 900000 ms. The first tick comes after the designer's 2000 ms.
+		/// 15 gives 15 * 60 * 1000 = 900000 ms, and 15 is also used when the setting is missing or
+		/// not a positive number. The first tick comes after the designer's 2000 ms.
 		/// </summary>
 		private void timerMsg_Tick(object sender, EventArgs e)
 		{
 			txtMinuto.Text = Tratar.String(ConfigurationManager.AppSettings["TEMPODOWNLOAD"]);
 
-			timerMsg.Interval = Tratar.Int(txtMinuto.Text) * 60 * 1000;
+			timerMsg.Interval = (Tratar.Int(txtMinuto.Text) > 0 ? Tratar.Int(txtMinuto.Text) : 15) * 60 * 1000;
 
 			if (!chkDesativarMensagens.Checked)
 			{
@@ -450,6 +451,12 @@ namespace ZallaVik.TerminalConsulta.Terminais
 			}
 		}
 
+		/// <summary>
+		/// The barcode being read from each terminal. Two terminals scanning at once send their
+		/// characters interleaved, so each is kept apart.
+		/// </summary>
+		private readonly Dictionary<short, string> barras = new Dictionary<short, string>();
+
 				/// <summary>
 				/// Terminal input arrives as WM_COMMUNIC, one character per message.
 				/// </summary>
@@ -465,16 +472,21 @@ namespace ZallaVik.TerminalConsulta.Terminais
 
 				// The client is selected before the lookup, so BuscarDados answers on the terminal
 				// that sent the barcode.
-				Set_Client((short)((int)l >> 0x10));
-				// A carriage return ends the barcode and triggers the lookup. Every other
-				// character is appended to Config.barra.
+				short cliente = (short)((int)l >> 0x10);
+				Set_Client(cliente);
+				string barra;
+				barras.TryGetValue(cliente, out barra);
+				// A carriage return ends that terminal's barcode and triggers its lookup. Every
+				// other character is appended to the barcode of the terminal that sent it.
 				if (Tratar.String(ch) == "\r")
 				{
+					Config.barra = barra;
+					barras.Remove(cliente);
 					BuscarDados();
 				}
 				else
 				{
-					Config.barra += ch.ToString();
+					barras[cliente] = barra + ch.ToString();
 				}
 			}
 
