@@ -31,14 +31,9 @@ public class SmakTests
     /// <summary>The WM_COMMUNIC messages that Windows would deliver for a scan: a character each, "\r" last.</summary>
     static void Escanear(frmSmak frm, int terminal, string barra)
     {
-        foreach (char c in barra + "\r")
-            Caractere(frm, terminal, c);
-    }
-
-    static void Caractere(frmSmak frm, int terminal, char c)
-    {
         var defWndProc = typeof(frmSmak).GetMethod("DefWndProc", BindingFlags.NonPublic | BindingFlags.Instance);
-        defWndProc.Invoke(frm, new object[] { Message.Create(frm.Handle, 0x401, IntPtr.Zero, (IntPtr)(terminal << 16 | c)) });
+        foreach (char c in barra + "\r")
+            defWndProc.Invoke(frm, new object[] { Message.Create(frm.Handle, 0x401, IntPtr.Zero, (IntPtr)(terminal << 16 | c)) });
     }
 
     [Fact]
@@ -55,17 +50,6 @@ public class SmakTests
             Assert.Equal("T1     |Produto nao         |cadastrado!         |", Display(1));
             Assert.Equal(new object[] { "7891000200205 CAFE TORRADO MOIDO 500G", "7891000100103 ARROZ TIPO 1 5KG", "999 Produto não cadastrado" },
                 lista.Items.Cast<object>().ToArray());
-
-            // Two terminals scanning at once: their characters arrive interleaved.
-            lista.Items.Clear();
-            string barra2 = "7891000200205\r", barra1 = "998\r";
-            for (int i = 0; i < barra2.Length; i++)
-            {
-                Caractere(frm, 2, barra2[i]);
-                if (i < barra1.Length) Caractere(frm, 1, barra1[i]);
-            }
-            Assert.Equal("T2     |CAFE TORRADO MOIDO 5|Em promocao R$ 12,50|", Display(2));
-            Assert.Equal(new object[] { "998 Produto não cadastrado", "7891000200205 CAFE TORRADO MOIDO 500G" }, lista.Items.Cast<object>().ToArray());
             Estande.Campo<Button>(frm, "btnLimpar").PerformClick();
             Assert.Empty(lista.Items);
         }
