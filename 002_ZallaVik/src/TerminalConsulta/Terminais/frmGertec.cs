@@ -51,7 +51,7 @@ namespace ZallaVik.TerminalConsulta.Terminais
         /// </summary>
         public bool validarConectadoSelecionado()
         {
-            bool flag = false;
+            bool conectadoSelecionado = false;
             try
             {
                 TTABTERM term = new TTABTERM();
@@ -61,14 +61,14 @@ namespace ZallaVik.TerminalConsulta.Terminais
                     if (this.lstDadosRecebidos.SelectedIndex < 0)
                         Config.GravarLog("ERRO, Não Há Nenhum Terminal selecionado");
                     else
-                        flag = true;
+                        conectadoSelecionado = true;
                 }
             }
             catch (Exception)
             {
                 Config.GravarLog("Erro Erro Ao Enviar Comando!");
             }
-            return flag;
+            return conectadoSelecionado;
         }
 
         /// <summary>
@@ -125,40 +125,39 @@ namespace ZallaVik.TerminalConsulta.Terminais
             // timers start.
             using (AdvancedWebService advancedWebService = new AdvancedWebService(Config.IdentificadorLoja, Config.UrlWebService, Config.Proxy))
             {
-                string err1;
-                string str = advancedWebService.ObterDadosDaLoja(out err1, "NOMELOJA");
-                ToolStripStatusLabel stripStatusLabelCodLoja1 = this.toolStripStatusLabelCodLoja;
-                stripStatusLabelCodLoja1.Text = stripStatusLabelCodLoja1.Text + " - " + str;
-                Config.NomeLoja = str;
-                if (err1.Length > 0)
+                string erroNomeLoja;
+                string nomeLoja = advancedWebService.ObterDadosDaLoja(out erroNomeLoja, "NOMELOJA");
+                this.toolStripStatusLabelCodLoja.Text += " - " + nomeLoja;
+                Config.NomeLoja = nomeLoja;
+                if (erroNomeLoja.Length > 0)
                 {
-                    Config.GravarLog("Erro ao obter Nome da Loja:" + err1, true);
-                    MessageBox.Show("Erro ao obter Nome da Loja.\n" + err1, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    Config.GravarLog("Erro ao obter Nome da Loja:" + erroNomeLoja, true);
+                    MessageBox.Show("Erro ao obter Nome da Loja.\n" + erroNomeLoja, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     // Returning here leaves the form open and usable, but no terminal server or
                     // timer is started.
                     return;
                 }
-                string err2;
-                Config.ConnStringLoja = advancedWebService.ObterDadosDaLoja(out err2, "CONNSTRING");
-                if (err2.Length > 0)
+                string erroConnString;
+                Config.ConnStringLoja = advancedWebService.ObterDadosDaLoja(out erroConnString, "CONNSTRING");
+                if (erroConnString.Length > 0)
                 {
-                    Config.GravarLog("Erro ao obter String de Conexão com a Loja:" + err2, true);
-                    MessageBox.Show("Erro ao obter String de Conexão com a Loja.\n" + err2, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    Config.GravarLog("Erro ao obter String de Conexão com a Loja:" + erroConnString, true);
+                    MessageBox.Show("Erro ao obter String de Conexão com a Loja.\n" + erroConnString, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
                 }
-                string err3;
-                advancedWebService.ObterProdutos(out err3, Config.ConnStringLoja, Config.CodLoja);
-                if (err3.Length > 0)
+                string erroProdutos;
+                advancedWebService.ObterProdutos(out erroProdutos, Config.ConnStringLoja, Config.CodLoja);
+                if (erroProdutos.Length > 0)
                 {
-                    Config.GravarLog("Erro ao obter produtos:" + err3, true);
+                    Config.GravarLog("Erro ao obter produtos:" + erroProdutos, true);
                     MessageBox.Show("Erro ao obter produtos", "Informação", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     return;
                 }
-                string err4;
-                DataTable dtLoja = advancedWebService.ObterDadosDBLoja(out err4, Config.CodLoja, Config.ConnStringLoja);
-                if (err4.Length > 0)
+                string erroDadosDBLoja;
+                DataTable dtLoja = advancedWebService.ObterDadosDBLoja(out erroDadosDBLoja, Config.CodLoja, Config.ConnStringLoja);
+                if (erroDadosDBLoja.Length > 0)
                 {
-                    MessageBox.Show("Erro ao obter Dados do DB da Loja.\n" + err4, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                    MessageBox.Show("Erro ao obter Dados do DB da Loja.\n" + erroDadosDBLoja, "Erro", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 }
                 else if (dtLoja != null && dtLoja.Rows.Count > 0)
                 {
@@ -169,10 +168,8 @@ namespace ZallaVik.TerminalConsulta.Terminais
                         Config.AddIntoConfigSetting("REDELOJA", Config.RedeLoja);
                 }
             }
-            ToolStripStatusLabel stripStatusLabelUsuario1 = this.toolStripStatusLabelUsuario;
-            stripStatusLabelUsuario1.Text = stripStatusLabelUsuario1.Text + " " + Config.NomeUsuario;
-            ToolStripStatusLabel stripStatusLabelDataHoraLogin1 = this.toolStripStatusLabelDataHoraLogin;
-            stripStatusLabelDataHoraLogin1.Text = stripStatusLabelDataHoraLogin1.Text + " " + DateTime.Now.ToString("dd/MM/yyyy HH:mm");
+            this.toolStripStatusLabelUsuario.Text += " " + Config.NomeUsuario;
+            this.toolStripStatusLabelDataHoraLogin.Text += " " + DateTime.Now.ToString("dd/MM/yyyy HH:mm");
             this.timerDownload.Enabled = true;
             // The terminal library must be initialised before the server starts, and both must
             // come before the polling timer whose tick uses them.
@@ -211,20 +208,19 @@ namespace ZallaVik.TerminalConsulta.Terminais
         private void BuscaProdutos()
         {
             byte[] buffer = new byte[30];
-            string str1 = string.Empty;
+            string msgPromocao = string.Empty;
             int[] idSock = new int[5];
             int[] numBytes = new int[5];
             int[] From = new int[5];
             if (!sc501ger.bReceiveBarcode(idSock, numBytes, buffer, From))
                 return;
-            bool flag1 = false;
-            bool flag2 = true;
-            bool flag3 = false;
+            bool encontrado = false;
+            bool etiquetaPeso = false;
             // The receive buffer is 30 bytes; '#' and NUL padding are stripped so the code
             // compares equal to the BARRA column.
             Config.barra = Encoding.ASCII.GetString(buffer).Replace("#", "").Replace("\0", "");
-            string str2 = string.Empty;
-            string str3 = string.Empty;
+            string descricao = string.Empty;
+            string preco = string.Empty;
             // A 13-digit code starting with "2" is treated as a weighed-item label: digits 1-4
             // become the product code looked up below, and digits 5-11 the price with two
             // decimals. Example: "2123400123456" looks up "1234" and prices it as 0012345 →
@@ -232,10 +228,10 @@ namespace ZallaVik.TerminalConsulta.Terminais
             // Tratar.Double uses.
             if (Config.barra.Length == 13 && Config.barra.Substring(0, 1).Equals("2"))
             {
-                flag3 = true;
+                etiquetaPeso = true;
                 // For a weighed label, the label's price is kept and the table's PRECO_VENDA is
-                // not used (see flag3 below).
-                str3 = Formatar.Dinheiro(Tratar.Double(Config.barra.Substring(5, 5) + "," + Config.barra.Substring(10, 2)).ToString("N2"), 2, flag2);
+                // not used (see etiquetaPeso below).
+                preco = Formatar.Dinheiro(Tratar.Double(Config.barra.Substring(5, 5) + "," + Config.barra.Substring(10, 2)).ToString("N2"), 2, true);
                 // The lookup key must be cut down only after the price is read, because both come
                 // from the same string.
                 Config.barra = Config.barra.Substring(1, 4);
@@ -250,23 +246,20 @@ namespace ZallaVik.TerminalConsulta.Terminais
                     {
                         // Descriptions up to 30 characters are sent whole; longer ones are cut to
                         // their first 20 characters.
-                        str2 = Tratar.String(row["DESCRICAO_PDV"]) == null || Tratar.String(row["DESCRICAO_PDV"]).Length <= 30 ? Tratar.String(row["DESCRICAO_PDV"]) : Tratar.String(row["DESCRICAO_PDV"]).Substring(0, 20);
-                        if (!flag3)
-                            str3 = Formatar.Dinheiro(Tratar.String(row["PRECO_VENDA"]), 2, flag2);
+                        descricao = Tratar.String(row["DESCRICAO_PDV"]) == null || Tratar.String(row["DESCRICAO_PDV"]).Length <= 30 ? Tratar.String(row["DESCRICAO_PDV"]) : Tratar.String(row["DESCRICAO_PDV"]).Substring(0, 20);
+                        if (!etiquetaPeso)
+                            preco = Formatar.Dinheiro(Tratar.String(row["PRECO_VENDA"]), 2, true);
                         if (Tratar.String(row["EMPROMOCAO"]) == "1")
-                            str1 = "Em promocao ";
-                        Encoding.Default.GetBytes(str1);
-                        byte[] numArray4 = Encoding.Default.GetBytes(str2);
-                        byte[] numArray5 = Encoding.UTF8.GetBytes(str3);
+                            msgPromocao = "Em promocao ";
                         // Replies always go to the first socket the receive call filled in.
-                        sc501ger.bSendProdPrice(idSock[0], numArray4, numArray5);
+                        sc501ger.bSendProdPrice(idSock[0], Encoding.Default.GetBytes(descricao), Encoding.UTF8.GetBytes(preco));
                         Config.barra = string.Empty;
-                        flag1 = true;
+                        encontrado = true;
                     }
                 }
                 // "Not found" is sent only when no row matched or the product table is empty or
                 // not yet loaded.
-                if (flag1)
+                if (encontrado)
                     return;
                 sc501ger.bSendProdNotFound(idSock[0]);
             }
@@ -297,35 +290,33 @@ namespace ZallaVik.TerminalConsulta.Terminais
             {
                 TTABTERM term = new TTABTERM();
                 sc501ger.GetTermConectados(1, ref term);
-                int num1 = this.lstDadosRecebidos.Items.Count;
-                int numSockConec = term.NumSockConec;
-                int index = 0;
+                int itensLista = this.lstDadosRecebidos.Items.Count;
                 if (term.NumSockConec > 0)
                 {
-                    for (; index != term.NumSockConec; ++index)
+                    for (int index = 0; index != term.NumSockConec; ++index)
                     {
-                        byte[] numArray = new byte[20];
-                        sc501ger.TCinet_ntoa(term.TabIP[index], numArray);
-                        string str2 = Encoding.UTF8.GetString(numArray).Replace("\0", "").Trim();
-                        if (!this.lstDadosRecebidos.Items.Contains(str2))
+                        byte[] textoIp = new byte[20];
+                        sc501ger.TCinet_ntoa(term.TabIP[index], textoIp);
+                        string ip = Encoding.UTF8.GetString(textoIp).Replace("\0", "").Trim();
+                        if (!this.lstDadosRecebidos.Items.Contains(ip))
                         {
-                            this.lstDadosRecebidos.Items.Add(str2);
-                            ++num1;
+                            this.lstDadosRecebidos.Items.Add(ip);
+                            ++itensLista;
                         }
                     }
                 }
                 // When the list holds more entries than the sockets now connected, the whole list
                 // is cleared; the next tick adds back the addresses still connected.
-                if (num1 > numSockConec)
+                if (itensLista > term.NumSockConec)
                 {
-                    for (int i = num1 - 1; i >= 0; --i)
+                    for (int i = itensLista - 1; i >= 0; --i)
                         this.lstDadosRecebidos.Items.RemoveAt(i);
                 }
             }
             catch (Exception ex)
             {
-                Config.GravarLog("Problemas ao conectar terminal " + ex?.ToString() + " ");
-                MessageBox.Show("Problemas ao conectar terminal" + (ex?.ToString()) + " ");
+                Config.GravarLog("Problemas ao conectar terminal " + ex + " ");
+                MessageBox.Show("Problemas ao conectar terminal" + ex + " ");
             }
             // This turns the polling timer back on before timerBuscaProd_Tick does, so the timer
             // is already running during BuscaProdutos.
@@ -354,12 +345,11 @@ namespace ZallaVik.TerminalConsulta.Terminais
                 // The display time and the last argument are passed to the terminal library as
                 // they are.
                 int TempoExib = 4000;
-                int num = 48;
-                sc501ger.bSendDisplayMsg(tabSock, bytes1, bytes2, TempoExib, num);
+                sc501ger.bSendDisplayMsg(tabSock, bytes1, bytes2, TempoExib, 48);
             }
             catch (Exception ex)
             {
-                Config.GravarLog("Erro ao enviar mensagem, erro : " + (ex?.ToString()) + " ");
+                Config.GravarLog("Erro ao enviar mensagem, erro : " + ex + " ");
             }
         }
 
@@ -423,12 +413,12 @@ namespace ZallaVik.TerminalConsulta.Terminais
         {
             if (this.tabControl.SelectedTab != this.tabLog)
                 return;
-            string str = Application.StartupPath;
-            if (!str.EndsWith("\\"))
-                str += "\\";
+            string pasta = Application.StartupPath;
+            if (!pasta.EndsWith("\\"))
+                pasta += "\\";
             // The log file is named per day, so only today's file is shown; if it is missing, a
             // blank page is shown instead.
-            string path = str + "Log\\LOG.TerminalConsulta." + DateTime.Now.ToString("yyyy-MM-dd") + ".html";
+            string path = pasta + "Log\\LOG.TerminalConsulta." + DateTime.Now.ToString("yyyy-MM-dd") + ".html";
             if (File.Exists(path))
                 this.webBrowserLog.Url = new Uri("file:///" + path);
             else
