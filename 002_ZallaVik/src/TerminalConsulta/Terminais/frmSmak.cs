@@ -125,7 +125,7 @@ namespace ZallaVik.TerminalConsulta.Terminais
 			string mensagem1 = txtLinha1.Text + "            ";
 			string mensagem2 = txtLinha2.Text + "            ";
 			
-			Send_Data(Tratar.Byte("$07"));
+			Send_Data(Tratar.Byte(Config.backlight_on));
 
 			//Limpa linha 1
 			Clear_L1();
@@ -139,7 +139,7 @@ namespace ZallaVik.TerminalConsulta.Terminais
 			//Limpa linha 2
 			Clear_L2();
 
-			Send_Data(Tratar.Byte("$07"));
+			Send_Data(Tratar.Byte(Config.backlight_on));
 
 			//Escreve mensagem na linha 2
 			if (mensagem2.Length > 0)
@@ -147,7 +147,7 @@ namespace ZallaVik.TerminalConsulta.Terminais
 				Disp(Formatar.Limitar(mensagem2, 20));
 			}
 
-			Send_Data(Tratar.Byte("$04"));
+			Send_Data(Tratar.Byte(Config.backlight_off));
 		}
 
 		/// <summary>
@@ -306,7 +306,7 @@ namespace ZallaVik.TerminalConsulta.Terminais
                 timerMsg.Enabled = false;
                 Clear_L1();
                 Clear_L2();
-                Send_Data(Tratar.Byte("$0c"));
+                Send_Data(Tratar.Byte(Config.clear_dsp));
                 Disp("");
 			}
 			else
@@ -338,7 +338,7 @@ namespace ZallaVik.TerminalConsulta.Terminais
 			Config.AddIntoConfigSetting("TEMPODOWNLOAD", txtMinuto.Text);
 		}
 
-		private void button1_Click(object sender, EventArgs e)
+		private void btnLimparConfiguracoes_Click(object sender, EventArgs e)
 		{
 			txtLinha1.Text = string.Empty;
 			txtLinha2.Text = string.Empty;
@@ -522,7 +522,7 @@ namespace ZallaVik.TerminalConsulta.Terminais
 		private Timer timerMsg;
 		private TabPage CONFIGURAÇÕES;
 		private Button btnDownload;
-		private Button button1;
+		private Button btnLimparConfiguracoes;
 		private Button btnSalvar;
 		private TextBox txtMinuto;
 		private Label label2;
@@ -542,7 +542,7 @@ namespace ZallaVik.TerminalConsulta.Terminais
 			this.DOWNLOAD = new System.Windows.Forms.TabPage();
 			this.btnDownload = new System.Windows.Forms.Button();
 			this.CONFIGURAÇÕES = new System.Windows.Forms.TabPage();
-			this.button1 = new System.Windows.Forms.Button();
+			this.btnLimparConfiguracoes = new System.Windows.Forms.Button();
 			this.btnSalvar = new System.Windows.Forms.Button();
 			this.txtMinuto = new System.Windows.Forms.TextBox();
 			this.label2 = new System.Windows.Forms.Label();
@@ -630,7 +630,7 @@ namespace ZallaVik.TerminalConsulta.Terminais
 			// 
 			// CONFIGURAÇÕES
 			// 
-			this.CONFIGURAÇÕES.Controls.Add(this.button1);
+			this.CONFIGURAÇÕES.Controls.Add(this.btnLimparConfiguracoes);
 			this.CONFIGURAÇÕES.Controls.Add(this.btnSalvar);
 			this.CONFIGURAÇÕES.Controls.Add(this.txtMinuto);
 			this.CONFIGURAÇÕES.Controls.Add(this.label2);
@@ -647,15 +647,15 @@ namespace ZallaVik.TerminalConsulta.Terminais
 			this.CONFIGURAÇÕES.Text = "Configurações";
 			this.CONFIGURAÇÕES.UseVisualStyleBackColor = true;
 			// 
-			// button1
+			// btnLimparConfiguracoes
 			// 
-			this.button1.Location = new System.Drawing.Point(129, 165);
-			this.button1.Name = "button1";
-			this.button1.Size = new System.Drawing.Size(75, 50);
-			this.button1.TabIndex = 23;
-			this.button1.Text = "Limpar";
-			this.button1.UseVisualStyleBackColor = true;
-			this.button1.Click += new System.EventHandler(this.button1_Click);
+			this.btnLimparConfiguracoes.Location = new System.Drawing.Point(129, 165);
+			this.btnLimparConfiguracoes.Name = "btnLimparConfiguracoes";
+			this.btnLimparConfiguracoes.Size = new System.Drawing.Size(75, 50);
+			this.btnLimparConfiguracoes.TabIndex = 23;
+			this.btnLimparConfiguracoes.Text = "Limpar";
+			this.btnLimparConfiguracoes.UseVisualStyleBackColor = true;
+			this.btnLimparConfiguracoes.Click += new System.EventHandler(this.btnLimparConfiguracoes_Click);
 			// 
 			// btnSalvar
 			// 
