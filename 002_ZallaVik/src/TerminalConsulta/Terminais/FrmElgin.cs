@@ -16,7 +16,7 @@ namespace ZallaVik.TerminalConsulta.Terminais
         /// shares it, and it is never reset from the text box, so a value put in the box by other
         /// code is not picked up here.
         /// </summary>
-        private static string str = "";
+        private static string digitosDesconto = "";
 
         public frmElgin()
         {
@@ -142,8 +142,7 @@ namespace ZallaVik.TerminalConsulta.Terminais
                     return;
                 }
 
-                string connStringLoja = ws.ObterDadosDaLoja(out msgRet, "CONNSTRING");
-                Config.ConnStringLoja = connStringLoja;
+                Config.ConnStringLoja = ws.ObterDadosDaLoja(out msgRet, "CONNSTRING");
 
                 if (msgRet.Length > 0)
                 {
@@ -319,15 +318,15 @@ namespace ZallaVik.TerminalConsulta.Terminais
             }
             else
             {
-                // Every accepted key is marked handled; the text is rebuilt from str below, so
-                // typed digits never reach the box directly.
+                // Every accepted key is marked handled; the text is rebuilt from digitosDesconto
+                // below, so typed digits never reach the box directly.
                 e.Handled = true;
 
-                // Backspace and Delete both drop the last typed digit from str, whatever the caret
-                // position is.
-                if ((k == 8 || k == 46) && str.Length > 0)
+                // Backspace and Delete both drop the last typed digit from digitosDesconto, whatever
+                // the caret position is.
+                if ((k == 8 || k == 46) && digitosDesconto.Length > 0)
                 {
-                    str = str.Substring(0, str.Length - 1);
+                    digitosDesconto = digitosDesconto.Substring(0, digitosDesconto.Length - 1);
                 }
                 else
                 {
@@ -340,31 +339,31 @@ namespace ZallaVik.TerminalConsulta.Terminais
                         default:
                             // Only key values 48 to 57 get here, and for those the key value
                             // equals the digit's character code.
-                            str = str + Convert.ToChar(k);
+                            digitosDesconto = digitosDesconto + Convert.ToChar(k);
                             break;
                     }
                 }
 
-                // str holds only the typed digits and the box shows them as a number with two
-                // implied decimals: "5" shows as "0.05", "25" as "0.25", "1250" as "12.50".
-                if (str.Length == 0)
+                // digitosDesconto holds only the typed digits and the box shows them as a number with
+                // two implied decimals: "5" shows as "0.05", "25" as "0.25", "1250" as "12.50".
+                if (digitosDesconto.Length == 0)
                 {
                     txtPercDescAtacado.Text = "";
                 }
 
-                if (str.Length == 1)
+                if (digitosDesconto.Length == 1)
                 {
-                    txtPercDescAtacado.Text = "0.0" + str;
+                    txtPercDescAtacado.Text = "0.0" + digitosDesconto;
                 }
 
-                if (str.Length == 2)
+                if (digitosDesconto.Length == 2)
                 {
-                    txtPercDescAtacado.Text = "0." + str;
+                    txtPercDescAtacado.Text = "0." + digitosDesconto;
                 }
 
-                if (str.Length > 2)
+                if (digitosDesconto.Length > 2)
                 {
-                    txtPercDescAtacado.Text = str.Substring(0, str.Length - 2) + "." + str.Substring(str.Length - 2);
+                    txtPercDescAtacado.Text = digitosDesconto.Substring(0, digitosDesconto.Length - 2) + "." + digitosDesconto.Substring(digitosDesconto.Length - 2);
                 }
             }
         }
