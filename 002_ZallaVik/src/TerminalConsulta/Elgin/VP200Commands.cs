@@ -337,19 +337,19 @@ namespace ZallaVik.TerminalConsulta.Elgin
         /// </summary>
         private static List<string> Split(string str, int chunkSize)
         {
-            List<string> List = new List<string> { };
+            List<string> partes = new List<string> { };
             for (int i = 0; i < str.Length; i += chunkSize)
             {
                 if (i + chunkSize < str.Length)
                 {
-                    List.Add(str.Substring(i, chunkSize));
+                    partes.Add(str.Substring(i, chunkSize));
                 }
                 else
                 {
-                    List.Add(str.Substring(i));
+                    partes.Add(str.Substring(i));
                 }
             }
-            return List;
+            return partes;
         }
 
         public static void Initialize()
