@@ -208,7 +208,6 @@ namespace ZallaVik.TerminalConsulta.Terminais
         private void BuscaProdutos()
         {
             byte[] buffer = new byte[30];
-            string msgPromocao = string.Empty;
             int[] idSock = new int[5];
             int[] numBytes = new int[5];
             int[] From = new int[5];
@@ -249,8 +248,6 @@ namespace ZallaVik.TerminalConsulta.Terminais
                         descricao = Tratar.String(row["DESCRICAO_PDV"]) == null || Tratar.String(row["DESCRICAO_PDV"]).Length <= 30 ? Tratar.String(row["DESCRICAO_PDV"]) : Tratar.String(row["DESCRICAO_PDV"]).Substring(0, 20);
                         if (!etiquetaPeso)
                             preco = Formatar.Dinheiro(Tratar.String(row["PRECO_VENDA"]), 2, true);
-                        if (Tratar.String(row["EMPROMOCAO"]) == "1")
-                            msgPromocao = "Em promocao ";
                         // Replies always go to the first socket the receive call filled in.
                         sc501ger.bSendProdPrice(idSock[0], Encoding.Default.GetBytes(descricao), Encoding.UTF8.GetBytes(preco));
                         Config.barra = string.Empty;
